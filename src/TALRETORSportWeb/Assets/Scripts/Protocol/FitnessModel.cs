@@ -1,0 +1,112 @@
+using System;
+using System.Collections;
+using MiniJson;
+
+namespace JsonSportModel
+{
+		public class FitnessModel : JsonHashtable
+		{
+				public int id = Int32.MinValue;
+				public string name = string.Empty;
+				public string cover = "";
+				public string addr = string.Empty;
+				public double lnt = Double.MinValue;
+				public double lat = Double.MinValue;
+				public string desc = string.Empty;
+				public string district = string.Empty;
+				public int status = Int32.MinValue;
+				public string type = string.Empty;
+				public double distance = Double.MinValue;
+		
+				public FitnessModel ()
+				{
+				}
+				#region implemented abstract members of JsonHashtable
+
+				public override Hashtable ToHashtable ()
+				{
+						Hashtable map = new Hashtable ();
+						
+						map.Add ("id", this.id);
+						map.Add ("name", this.name);
+						map.Add ("cover", this.cover);
+						map.Add ("addr", this.addr);
+						map.Add ("lnt", this.lnt.ToString ());
+						map.Add ("lat", this.lat.ToString ());
+						map.Add ("desc", this.desc);
+						map.Add ("district", this.district);
+						map.Add ("status", this.status);
+						map.Add ("type", this.type);
+						map.Add ("distance", this.distance);
+
+						return map;
+				}
+
+				public override void ParseHashtable (Hashtable data)
+				{
+						if (data.ContainsKey ("id")) {
+								this.id = Convert.ToInt32 (data ["id"]);
+						}
+						if (data.ContainsKey ("name")) {
+								this.name = Convert.ToString (data ["name"]);
+						}
+						if (data.ContainsKey ("cover")) {
+								this.cover = Convert.ToString (data ["cover"]);
+						}
+						if (data.ContainsKey ("addr")) {
+								this.addr = Convert.ToString (data ["addr"]);
+						}
+						if (data.ContainsKey ("lnt")) {
+								string Slnt = Convert.ToString (data ["lnt"]);
+								if (string.IsNullOrEmpty (Slnt)) {
+										this.lnt = Double.MinValue;
+								} else {
+										this.lnt = Convert.ToDouble (Slnt);
+								}
+						}
+						if (data.ContainsKey ("lat")) {
+								string Slat = Convert.ToString (data ["lat"]);
+								if (string.IsNullOrEmpty (Slat)) {
+										this.lat = Double.MinValue;
+								} else {
+										this.lat = Convert.ToDouble (Slat);
+								}
+						}
+						if (data.ContainsKey ("desc")) {
+								this.desc = Convert.ToString (data ["desc"]);
+						}
+						if (data.ContainsKey ("district")) {
+								this.district = Convert.ToString (data ["district"]);
+						}
+						if (data.ContainsKey ("status")) {
+								this.status = Convert.ToInt32 (data ["status"]);
+						}
+
+						if (data.ContainsKey ("type")) {
+								this.type = Convert.ToString (data ["type"]);
+						}
+						if (data.ContainsKey ("distance")) {
+								string Sdistance = Convert.ToString (data ["distance"]);
+								if (string.IsNullOrEmpty (Sdistance)) {
+										this.distance = Double.MinValue;
+								} else {
+										this.distance = Convert.ToDouble (Sdistance);
+								}
+						}
+				}
+
+				public static FitnessModel Parse (Hashtable data)
+				{
+						FitnessModel model = new FitnessModel ();
+						model.ParseHashtable (data);
+						return model;
+				}
+
+				public static FitnessModel ParseJson (string json)
+				{
+						return FitnessModel.Parse (MiniJSON.jsonDecode (json) as Hashtable);
+				}
+
+				#endregion
+		}
+}
