@@ -58,16 +58,16 @@ namespace JsonSportModel
 				}
 		
 		
-				public static CompetitionModel Parse (Hashtable data)
+				public static GreenbeltModel Parse (Hashtable data)
 				{
-						CompetitionModel model = new CompetitionModel ();
+						GreenbeltModel model = new GreenbeltModel ();
 						model.ParseHashtable (data);
 						return model;
 				}
 
-				public static CompetitionModel ParseJson (string json)
+				public static GreenbeltModel ParseJson (string json)
 				{
-						return CompetitionModel.Parse (MiniJSON.jsonDecode (json) as Hashtable);
+						return GreenbeltModel.Parse (MiniJSON.jsonDecode (json) as Hashtable);
 				}
 				#endregion
 		}
