@@ -85,7 +85,7 @@ namespace JsonSportModel
 					list [i] = DATA [i];
 				hashtable.Add ("data", list);
 			} else if (order_way == 2) {
-				hashtable.Add ("data", content);
+				hashtable.Add ("data", MiniJSON.jsonDecode (content));
 			}
 			
 
@@ -128,7 +128,7 @@ namespace JsonSportModel
 						DATA = new object[0];
 					}
 				} else if (order_way == 2) {
-					content = Convert.ToString (data ["data"]);
+					content = MiniJSON.jsonEncode (data ["data"]);
 					Hashtable tmp = data ["data"] as Hashtable;
 					normal_place_num = Convert.ToInt32 (tmp ["normal_place_num"]);
 					normal_price = Convert.ToString (tmp ["normal_price"]);
