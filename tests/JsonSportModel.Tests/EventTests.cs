@@ -37,13 +37,17 @@ public class EventTests
 		PersonalModel user = PersonalModel.ParseJson ("""{"UserId":42,"NickName":"Li","Birthday":"2000-03-04","Sid":"abc","Explain":"likes tennis","Credit":90}""");
 		Assert.Equal ((42u, "abc", "likes tennis", 90u), (user.UserId, user.SID, user.Autograph, user.Credit));
 		Assert.Equal (new DateTime (2000, 3, 4), user.Birthday);
-		Assert.Equal ((uint)(DateTime.Now.Year - 2000), user.Age);
+		Assert.Equal ((uint)(DateTime.Now.Year - 2000 - (DateTime.Now.Date < new DateTime (DateTime.Now.Year, 3, 4) ? 1 : 0)), user.Age);
+		string turnsTwentyTomorrow = DateTime.Now.Date.AddYears (-20).AddDays (1).ToString ("yyyy-MM-dd");
+		Assert.Equal (19u, PersonalModel.ParseJson ("{\"Birthday\":\"" + turnsTwentyTomorrow + "\"}").Age);
 	}
 
 	[Fact]
-	public void PersonalTakesAZeroBirthdayAsMinValue ()
+	public void PersonalTakesAZeroOrMissingBirthdayAsMinValueWithNoAge ()
 	{
-		Assert.Equal (DateTime.MinValue, PersonalModel.ParseJson ("""{"Birthday":"0000-00-00"}""").Birthday);
+		PersonalModel zero = PersonalModel.ParseJson ("""{"Birthday":"0000-00-00"}""");
+		Assert.Equal ((DateTime.MinValue, 0u), (zero.Birthday, zero.Age));
+		Assert.Equal (0u, PersonalModel.ParseJson ("""{"UserId":1}""").Age);
 	}
 
 	[Theory]

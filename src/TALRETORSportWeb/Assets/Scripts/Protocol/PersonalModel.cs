@@ -61,7 +61,10 @@ namespace JsonSportModel
 						if(data.ContainsKey("Explain")){
 								this.Autograph = Convert.ToString(data["Explain"]);
 						}
-						this.Age = (uint)(DateTime.Now.Year - this.Birthday.Year);
+						this.Age = this.Birthday == DateTime.MinValue ? 0 : (uint)(DateTime.Now.Year - this.Birthday.Year);
+						if (this.Age > 0 && this.Birthday.Date.AddYears ((int)this.Age) > DateTime.Now.Date) {
+								this.Age--;
+						}
 				}
 
 				public override Hashtable ToHashtable ()
