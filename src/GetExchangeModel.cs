@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using MiniJson;
-using System.Linq;
 
 namespace JsonSportModel
 {
@@ -117,13 +116,7 @@ namespace JsonSportModel
 
 
 
-						object[] DATATMP = (data ["data"] as ArrayList).ToArray ();
-						
-						DATA = new object[(data ["data"] as ArrayList).Count];
-						for (int i = 0; i < DATATMP.Length; i++) {
-							DATA [i] = DATATMP [i];
-
-						}
+						DATA = (data ["data"] as ArrayList).ToArray ();
 					} else {
 						DATA = new object[0];
 					}

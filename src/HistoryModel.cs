@@ -79,7 +79,7 @@ namespace JsonSportModel
 								if (string.IsNullOrEmpty (result) || result.Equals("0000-00-00 00:00:00")) {
 										this.use_time = DateTime.MinValue;
 								} else {
-										this.use_time = Convert.ToDateTime (data ["use_time"]);
+										this.use_time = Convert.ToDateTime (result);
 								}
 						}
 						if (data.ContainsKey ("cover")) {

@@ -40,7 +40,7 @@ namespace JsonSportModel
 								if (result == "0000-00-00") {
 										this.Birthday = DateTime.MinValue;
 								} else {
-										this.Birthday = DateTime.Parse (Convert.ToString (data ["Birthday"]));
+										this.Birthday = DateTime.Parse (result);
 								}
 						}
 						if (data.ContainsKey ("Sex")) {

@@ -39,16 +39,11 @@ namespace JsonSportModel
 							this.ERROR = data ["ERROR"];
 					}
 					if (data.ContainsKey ("DATA")) {
-							string dataList = MiniJson.MiniJSON.jsonEncode (data ["DATA"]);
+							string dataList = MiniJSON.jsonEncode (data ["DATA"]);
 							if (dataList.Equals ("\" \"") || dataList.Equals ("\"\"")) {
 									this.DATA = new object[0];
 							} else {
-									ArrayList dataLists = (ArrayList)data ["DATA"];
-									object[] datas = dataLists.ToArray ();
-									this.DATA = new object[((ArrayList)data ["DATA"]).Count];
-									for (int i = 0; i<datas.Length; i++) {
-											this.DATA [i] = datas [i];
-									}
+									this.DATA = ((ArrayList)data ["DATA"]).ToArray ();
 							}
 					}
 				}
