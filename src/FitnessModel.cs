@@ -57,19 +57,19 @@ namespace JsonSportModel
 								this.addr = Convert.ToString (data ["addr"]);
 						}
 						if (data.ContainsKey ("lnt")) {
-								string Slnt = Convert.ToString (data ["lnt"]);
-								if (string.IsNullOrEmpty (Slnt)) {
+								string lntText = Convert.ToString (data ["lnt"]);
+								if (string.IsNullOrEmpty (lntText)) {
 										this.lnt = Double.MinValue;
 								} else {
-										this.lnt = Convert.ToDouble (Slnt);
+										this.lnt = Convert.ToDouble (lntText);
 								}
 						}
 						if (data.ContainsKey ("lat")) {
-								string Slat = Convert.ToString (data ["lat"]);
-								if (string.IsNullOrEmpty (Slat)) {
+								string latText = Convert.ToString (data ["lat"]);
+								if (string.IsNullOrEmpty (latText)) {
 										this.lat = Double.MinValue;
 								} else {
-										this.lat = Convert.ToDouble (Slat);
+										this.lat = Convert.ToDouble (latText);
 								}
 						}
 						if (data.ContainsKey ("desc")) {
@@ -86,11 +86,11 @@ namespace JsonSportModel
 								this.type = Convert.ToString (data ["type"]);
 						}
 						if (data.ContainsKey ("distance")) {
-								string Sdistance = Convert.ToString (data ["distance"]);
-								if (string.IsNullOrEmpty (Sdistance)) {
+								string distanceText = Convert.ToString (data ["distance"]);
+								if (string.IsNullOrEmpty (distanceText)) {
 										this.distance = Double.MinValue;
 								} else {
-										this.distance = Convert.ToDouble (Sdistance);
+										this.distance = Convert.ToDouble (distanceText);
 								}
 						}
 				}

@@ -46,11 +46,11 @@ namespace JsonSportModel
 		{
 		}
 
-		public VenueRealTimeModel FindVenueRealTimeModel_Normal(int n)
+		public VenueRealTimeModel FindVenueRealTimeModel_Normal(int day)
 		{
 			VenueRealTimeModel venueRealTimeModel = new VenueRealTimeModel ();
 			foreach (KeyValuePair<int,VenueRealTimeModel> pair in dic_normal_price) {
-				if (n >= pair.Value.day_start && n <= pair.Value.day_end) {
+				if (day >= pair.Value.day_start && day <= pair.Value.day_end) {
 					venueRealTimeModel = pair.Value;
 					break;
 				}
@@ -59,11 +59,11 @@ namespace JsonSportModel
 			return venueRealTimeModel;
 		}
 
-		public VenueRealTimeModel FindVenueRealTimeModel_vip(int n)
+		public VenueRealTimeModel FindVenueRealTimeModel_vip(int day)
 		{
 			VenueRealTimeModel venueRealTimeModel = new VenueRealTimeModel ();
 			foreach (KeyValuePair<int,VenueRealTimeModel> pair in dic_vip_price) {
-				if (n >= pair.Value.day_start && n <= pair.Value.day_end) {
+				if (day >= pair.Value.day_start && day <= pair.Value.day_end) {
 					venueRealTimeModel = pair.Value;
 					break;
 				}
@@ -110,9 +110,9 @@ namespace JsonSportModel
 				if (order_way == 1) {
 
 
-					string str = MiniJSON.jsonEncode (data ["data"]);
+					string dataJson = MiniJSON.jsonEncode (data ["data"]);
 
-					if (!str.Equals ("\" \"") && !str.Equals ("\"\"")) {
+					if (!dataJson.Equals ("\" \"") && !dataJson.Equals ("\"\"")) {
 
 
 
@@ -122,30 +122,30 @@ namespace JsonSportModel
 					}
 				} else if (order_way == 2) {
 					content = MiniJSON.jsonEncode (data ["data"]);
-					Hashtable tmp = data ["data"] as Hashtable;
-					normal_place_num = Convert.ToInt32 (tmp ["normal_place_num"]);
-					normal_price = Convert.ToString (tmp ["normal_price"]);
+					Hashtable timePrice = data ["data"] as Hashtable;
+					normal_place_num = Convert.ToInt32 (timePrice ["normal_place_num"]);
+					normal_price = Convert.ToString (timePrice ["normal_price"]);
 
-					string[] strArrayN = normal_price.Split (',');
+					string[] normalItems = normal_price.Split (',');
 
-					for (int i = 0; i < strArrayN.Length; i++) {
+					for (int i = 0; i < normalItems.Length; i++) {
 						VenueRealTimeModel venueRealTimeModel = new VenueRealTimeModel ();
-						venueRealTimeModel.SetModel (strArrayN [i], dic_normal_price.Count);
+						venueRealTimeModel.SetModel (normalItems [i], dic_normal_price.Count);
 
 						if (!dic_normal_price.ContainsKey (venueRealTimeModel.index)) {
 							dic_normal_price.Add (venueRealTimeModel.index, venueRealTimeModel);
 						}
 					}
 
-					vip_place_num = Convert.ToInt32 (tmp ["vip_place_num"]);
-					vip_price = Convert.ToString (tmp ["vip_price"]);
+					vip_place_num = Convert.ToInt32 (timePrice ["vip_place_num"]);
+					vip_price = Convert.ToString (timePrice ["vip_price"]);
 
 					if (vip_place_num > 0) {
-						string[] strArrayV = vip_price.Split (',');
+						string[] vipItems = vip_price.Split (',');
 
-						for (int i = 0; i < strArrayV.Length; i++) {
+						for (int i = 0; i < vipItems.Length; i++) {
 							VenueRealTimeModel venueRealTimeModel = new VenueRealTimeModel ();
-							venueRealTimeModel.SetModel (strArrayV [i], dic_vip_price.Count);
+							venueRealTimeModel.SetModel (vipItems [i], dic_vip_price.Count);
 
 							if (!dic_vip_price.ContainsKey (venueRealTimeModel.index)) {
 								dic_vip_price.Add (venueRealTimeModel.index, venueRealTimeModel);

@@ -55,15 +55,15 @@ namespace JsonSportModel
 								this.link = Convert.ToString (data ["link"]);
 				
 								if (!string.IsNullOrEmpty (this.link)) {
-										string[] datas = this.link.Split (new char[] {'&'});
-										for (int i = 0; i<datas.Length; i++) {
-												string[] result = datas [i].Split (new char[]{ '=' });
+										string[] parts = this.link.Split (new char[] {'&'});
+										for (int i = 0; i<parts.Length; i++) {
+												string[] pair = parts [i].Split (new char[]{ '=' });
 												if (i == 0) {
-														this.mtype = result [1];
+														this.mtype = pair [1];
 												} else if (i == 1) {
-														this.module = result [1];
+														this.module = pair [1];
 												} else if (i == 2) {
-														this.detail = result [1];
+														this.detail = pair [1];
 												}
 										}
 								}

@@ -39,8 +39,8 @@ namespace JsonSportModel
 							this.ERROR = data ["ERROR"];
 					}
 					if (data.ContainsKey ("DATA")) {
-							string dataList = MiniJSON.jsonEncode (data ["DATA"]);
-							if (dataList.Equals ("\" \"") || dataList.Equals ("\"\"")) {
+							string dataJson = MiniJSON.jsonEncode (data ["DATA"]);
+							if (dataJson.Equals ("\" \"") || dataJson.Equals ("\"\"")) {
 									this.DATA = new object[0];
 							} else {
 									this.DATA = ((ArrayList)data ["DATA"]).ToArray ();

@@ -67,19 +67,19 @@ namespace JsonSportModel
 
 				url = Convert.ToString(data["url"]) ;
 
-				string[] s = url.Split ('&');
-				for(int i=0;i<s.Length;i++)
+				string[] parts = url.Split ('&');
+				for(int i=0;i<parts.Length;i++)
 				{
-					string[] x = s [i].Split ('=');
-					if (x.Length < 2)
+					string[] pair = parts [i].Split ('=');
+					if (pair.Length < 2)
 						continue;
 					if (i == 0) {
-						type = x [1];
+						type = pair [1];
 					} else if (i == 1) {
-						module = x [1];
+						module = pair [1];
 						
 					} else if (i == 2) {
-						detail = x [1];
+						detail = pair [1];
 					}
 					
 				}

@@ -41,22 +41,22 @@ namespace JsonSportModel
 		/// </summary>
 		public double money = double.MinValue;
 
-		public void SetModel(string item,int  id)
+		public void SetModel(string item,int index)
 		{
 			
-			index = id;
-			string[] strArray = item.Split ('#');
+			this.index = index;
+			string[] parts = item.Split ('#');
 
-			string[]  str0 = strArray [0].Split ('-');
+			string[]  days = parts [0].Split ('-');
 
-			string[] str1 = strArray [1].Split ('-');
+			string[] times = parts [1].Split ('-');
 
-			day_start = Convert.ToInt32 (str0 [0]);
-			day_end = Convert.ToInt32 (str0 [1]);
-			time_start = Convert.ToInt32 (str1 [0]);
-			time_end = Convert.ToInt32 (str1 [1]);
+			day_start = Convert.ToInt32 (days [0]);
+			day_end = Convert.ToInt32 (days [1]);
+			time_start = Convert.ToInt32 (times [0]);
+			time_end = Convert.ToInt32 (times [1]);
 
-			money = Convert.ToDouble (strArray [2]);
+			money = Convert.ToDouble (parts [2]);
 				
 			
 		}
