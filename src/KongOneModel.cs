@@ -21,7 +21,7 @@ namespace JsonSportModel
 		
 		
 		/// <summary>
-		/// 1.正常控件 2 时价
+		/// 1.正常定价 2.时价
 		/// </summary>
 		public string order_way = string.Empty;
 		
